@@ -34,6 +34,7 @@ namespace MyTaskManager
             this.metroPanel1 = new MetroFramework.Controls.MetroPanel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btnSaveAndAdd = new MetroFramework.Controls.MetroButton();
+            this.btnTaskList = new MetroFramework.Controls.MetroButton();
             this.metroLabel4 = new MetroFramework.Controls.MetroLabel();
             this.metroLabel3 = new MetroFramework.Controls.MetroLabel();
             this.metroLabel2 = new MetroFramework.Controls.MetroLabel();
@@ -54,6 +55,7 @@ namespace MyTaskManager
             // 
             this.metroPanel1.Controls.Add(this.pictureBox1);
             this.metroPanel1.Controls.Add(this.btnSaveAndAdd);
+            this.metroPanel1.Controls.Add(this.btnTaskList);
             this.metroPanel1.Controls.Add(this.metroLabel4);
             this.metroPanel1.Controls.Add(this.metroLabel3);
             this.metroPanel1.Controls.Add(this.metroLabel2);
@@ -99,6 +101,18 @@ namespace MyTaskManager
             this.btnSaveAndAdd.Theme = MetroFramework.MetroThemeStyle.Light;
             this.btnSaveAndAdd.UseSelectable = true;
             this.btnSaveAndAdd.Click += new System.EventHandler(this.btnSaveAndAdd_Click);
+            // 
+            // btnTaskList
+            // 
+            this.btnTaskList.FontSize = MetroFramework.MetroButtonSize.Medium;
+            this.btnTaskList.Location = new System.Drawing.Point(43, 376);
+            this.btnTaskList.Name = "btnTaskList";
+            this.btnTaskList.Size = new System.Drawing.Size(142, 49);
+            this.btnTaskList.TabIndex = 7;
+            this.btnTaskList.Text = "Task List";
+            this.btnTaskList.Theme = MetroFramework.MetroThemeStyle.Light;
+            this.btnTaskList.UseSelectable = true;
+            this.btnTaskList.Click += new System.EventHandler(this.btnTaskList_Click);
             // 
             // metroLabel4
             // 
@@ -285,6 +299,7 @@ namespace MyTaskManager
         private MetroFramework.Controls.MetroTextBox txtWorkDescription;
         private ErrorProvider errorProviderTaskDescription;
         private MetroFramework.Controls.MetroButton btnSaveAndAdd;
+        private MetroFramework.Controls.MetroButton btnTaskList;
         private PictureBox pictureBox1;
         public int Id { get; set; }
     }

@@ -32,6 +32,13 @@ namespace MyTaskManager
             base.WndProc(ref m);
         }
 
+        // Mono's WM_CLOSE runs this whatever AutoValidate says; .NET skips the check when it is
+        // Disable.
+        public override bool ValidateChildren()
+        {
+            return AutoValidate == AutoValidate.Disable || base.ValidateChildren();
+        }
+
         public Form1(int id)
         {
             var thread = Thread.CurrentThread;
@@ -445,6 +452,9 @@ namespace MyTaskManager
         private void pictureBox1_MouseHover(object sender, EventArgs e)
         {
             ToolTip tooltip = new ToolTip();
+            // Windows shows the tip while the top-level window is active; Mono asks that of this
+            // form, which as an MDI child never is the active form.
+            tooltip.ShowAlways = true;
             tooltip.SetToolTip(pictureBox1, "Home");
         }
     }
