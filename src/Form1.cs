@@ -42,7 +42,11 @@ namespace MyTaskManager
         public Form1(int id)
         {
             var thread = Thread.CurrentThread;
-            thread.SetApartmentState(ApartmentState.STA);
+            // Mono throws for any started thread, even one that is STA already.
+            if (thread.GetApartmentState() != ApartmentState.STA)
+            {
+                thread.SetApartmentState(ApartmentState.STA);
+            }
 
             InitializeComponent();
 

@@ -29,5 +29,16 @@ namespace MyTaskManager
             dataGridView1.DataSource = tasks;
             dataGridView1.Columns["Id"].Visible = false;
         }
+
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                Form1 form1 = new Form1(Convert.ToInt32(dataGridView1.Rows[e.RowIndex].Cells["Id"].Value));
+                form1.MdiParent = MdiParent;
+                form1.Show();
+                Close();
+            }
+        }
     }
 }

@@ -271,4 +271,65 @@ public class Form1Tests
             Assert.Equal(DateTime.Today, date.Value.Date);
         });
     }
+
+    const string SavedTask = "INSERT INTO Task (TaskId, WorkDescription, Time, IsAppraisalPoint, UserId, Date, IsSync) VALUES ('_1', 'Wrote report', 2.5, 1, '', '2026-03-04', 1)";
+
+    [Fact]
+    public void DoubleClickedTaskOpensForEditAndSaveUpdatesIt()
+    {
+        RunInApp(home =>
+        {
+            Execute(SavedTask);
+            ((MenuStrip)home.MainMenuStrip).Items[1].PerformClick();
+            var list = home.MdiChildren.OfType<TaskList>().Single();
+            Raise(Find<DataGridView>(list, "dataGridView1"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+            var form = home.MdiChildren.OfType<Form1>().Single();
+
+            Assert.True(list.IsDisposed);
+            Assert.Equal("Wrote report", Find<MetroTextBox>(form, "txtWorkDescription").Text);
+            Assert.Equal("2.5", Find<MetroTextBox>(form, "txtTimeTaken").Text);
+            Assert.True(Find<CheckBox>(form, "IsAppraisalPoint").Checked);
+            Assert.Equal(new DateTime(2026, 3, 4), Find<MetroDateTime>(form, "dateTimePicker1").Value.Date);
+
+            Fill(form, "Wrote report v2", "4", false, new DateTime(2026, 3, 5));
+            Find<MetroButton>(form, "button1").PerformClick();
+            Assert.Equal(new[] { "1|_1|Wrote report v2|4|0|2026-03-05|0" }, Rows());
+            Assert.True(form.IsDisposed);
+            Assert.Equal(new[] { "Wrote report v2" }, ListedDescriptions(home));
+        });
+    }
+
+    [Fact]
+    public void SaveAndAddInEditModeUpdatesAndKeepsTheFields()
+    {
+        RunInApp(home =>
+        {
+            Execute(SavedTask);
+            var form = new Form1(1);
+            form.MdiParent = home;
+            form.Show();
+            Find<MetroTextBox>(form, "txtWorkDescription").Text = "Changed";
+            Find<MetroButton>(form, "btnSaveAndAdd").PerformClick();
+
+            Assert.Equal(new[] { "1|_1|Changed|2.5|1|2026-03-04|0" }, Rows());
+            Assert.Equal("Changed", Find<MetroTextBox>(form, "txtWorkDescription").Text);
+            Assert.Equal("Task Updated successfully.", Find<Label>(form, "lblNotification").Text);
+        });
+    }
+
+    [Fact]
+    public void EditWindowForAMissingOrZeroIdStaysBlank()
+    {
+        RunInApp(home =>
+        {
+            Execute(SavedTask);
+            foreach (var id in new[] { 0, 2 })
+            {
+                var form = new Form1(id);
+                Assert.Equal("", Find<MetroTextBox>(form, "txtWorkDescription").Text);
+                Assert.Equal("", Find<MetroTextBox>(form, "txtTimeTaken").Text);
+                Assert.False(Find<CheckBox>(form, "IsAppraisalPoint").Checked);
+            }
+        });
+    }
 }
