@@ -81,8 +81,9 @@ namespace MetroFramework.Controls
 
         // Windows raises Enter once the picker has the keyboard focus, so that keys sent from an
         // Enter handler reach it; Mono raises Enter before moving the focus. Taking it here
-        // serves a Tab from another control of the window; a click goes on to MouseDown, whose
-        // keys reach the picker once it has the focus.
+        // serves a Tab from another control of the window. A click goes on to MouseDown, whose
+        // keys reach the picker once it has the focus; while the window is being shown it holds
+        // the focus itself, and a calendar opened then stays on screen under Mono.
         protected override void OnEnter(EventArgs e)
         {
             if (MouseButtons == MouseButtons.None && !FindForm().Focused)
