@@ -62,21 +62,12 @@ namespace MetroFramework.Controls
     {
         private bool keyWithoutCode;
 
-        // Like the Windows control, any date text is parsed; "" resets the value to today.
+        // Like the Windows control, any date text is parsed; "" resets the value to the current
+        // date and time. Setting Value, unlike Mono's Text setter, redraws the control.
         public override string Text
         {
             get { return base.Text; }
-            set
-            {
-                if (string.IsNullOrEmpty(value))
-                {
-                    base.Text = value;
-                }
-                else
-                {
-                    Value = DateTime.Parse(value);
-                }
-            }
+            set { Value = string.IsNullOrEmpty(value) ? DateTime.Now : DateTime.Parse(value); }
         }
 
         // Windows raises Enter once the picker has the keyboard focus, so that keys sent from an
