@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data.SQLite;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -99,7 +100,7 @@ namespace MyTaskManager
                                 while (rdr.Read())
                                 {
                                     txtWorkDescription.Text = rdr["WorkDescription"] == null ? string.Empty : rdr["WorkDescription"].ToString();
-                                    txtTimeTaken.Text = rdr["Time"] == null ? string.Empty : rdr["Time"].ToString();
+                                    txtTimeTaken.Text = rdr["Time"] == null ? string.Empty : Convert.ToString(rdr["Time"], CultureInfo.InvariantCulture);
                                     IsAppraisalPoint.Checked = Convert.ToBoolean(rdr["IsAppraisalPoint"]);
                                     // Dates are written as "yyyy-MM-dd" text and read back into
                                     // the picker through Text.
@@ -161,9 +162,9 @@ namespace MyTaskManager
                 }
                 else
                 {
-                    // A blank time field is saved as 0. Convert.ToDecimal parses with the current
-                    // culture.
-                    var isValueEmpty = txtTimeTaken.Text.Trim() == string.Empty ? 0 : Convert.ToDecimal(txtTimeTaken.Text.Trim());
+                    // The time box takes a '.' as the decimal mark whatever the culture; a blank
+                    // field, or a lone '.', is saved as 0.
+                    var isValueEmpty = decimal.TryParse(txtTimeTaken.Text.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var time) ? time : 0;
 
                     AddTask(txtWorkDescription.Text.Trim(), isValueEmpty, Convert.ToInt32(IsAppraisalPoint.Checked));
                     if (!CheckOpened("TaskList"))
@@ -328,7 +329,7 @@ namespace MyTaskManager
                     cmd.CommandText = "UPDATE Task SET WorkDescription = @W, Time = @T, IsAppraisalPoint = @AP , Date =@D ,IsSync =0 WHERE Id = @I";
                     cmd.Prepare();
                     cmd.Parameters.AddWithValue("@W", txtWorkDescription.Text);
-                    cmd.Parameters.AddWithValue("@T", txtTimeTaken.Text.Trim() == string.Empty ? 0 : Convert.ToDecimal(txtTimeTaken.Text.Trim()));
+                    cmd.Parameters.AddWithValue("@T", decimal.TryParse(txtTimeTaken.Text.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var time) ? time : 0);
                     cmd.Parameters.AddWithValue("@AP", Convert.ToInt32(IsAppraisalPoint.Checked));
                     cmd.Parameters.AddWithValue("@D", dateTimePicker1.Value.ToString("yyyy-MM-dd"));
                     cmd.Parameters.AddWithValue("@I", Id);
@@ -412,7 +413,7 @@ namespace MyTaskManager
                 }
                 else
                 {
-                    var isValueEmpty = txtTimeTaken.Text.Trim() == string.Empty ? 0 : Convert.ToDecimal(txtTimeTaken.Text.Trim());
+                    var isValueEmpty = decimal.TryParse(txtTimeTaken.Text.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var time) ? time : 0;
                     AddTask(txtWorkDescription.Text.Trim(), isValueEmpty, Convert.ToInt32(IsAppraisalPoint.Checked));
                     // After an insert the fields are cleared and Id stays 0, so the next save
                     // inserts again. In edit mode nothing is cleared.

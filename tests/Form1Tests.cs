@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -314,6 +315,30 @@ public class Form1Tests
             Assert.Equal(new[] { "1|_1|Changed|2.5|1|2026-03-04|0" }, Rows());
             Assert.Equal("Changed", Find<MetroTextBox>(form, "txtWorkDescription").Text);
             Assert.Equal("Task Updated successfully.", Find<Label>(form, "lblNotification").Text);
+        });
+    }
+
+    [Fact]
+    public void TimeTakesADotAsTheDecimalMarkInACommaCulture()
+    {
+        RunInApp(home =>
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Execute(SavedTask);
+            var form = OpenAddTask(home);
+            AnswerMessageBoxes();
+            Fill(form, "Dot only", ".", false, new DateTime(2026, 3, 5));
+            Find<MetroButton>(form, "btnSaveAndAdd").PerformClick();
+            Fill(form, "Comma culture", "12.5", false, new DateTime(2026, 3, 5));
+            Find<MetroButton>(form, "button1").PerformClick();
+
+            form = new Form1(1);
+            form.MdiParent = home;
+            form.Show();
+            Assert.Equal("2.5", Find<MetroTextBox>(form, "txtTimeTaken").Text);
+            Find<MetroButton>(form, "btnSaveAndAdd").PerformClick();
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            Assert.Equal(new[] { "2.5", "0", "12.5" }, Rows().Select(r => r.Split('|')[3]));
         });
     }
 
