@@ -75,8 +75,8 @@ namespace MyTaskManager
 
         public void FillForm(int id)
         {
-            // Ids of 0 or less leave the form blank for a new entry. SQLite errors are swallowed,
-            // so a failed load also leaves the fields empty.
+            // Ids of 0 or less leave the form blank for a new entry. A failed load leaves the fields
+            // empty and shows the error.
             if (id > 0)
             {
                 try
@@ -113,8 +113,9 @@ namespace MyTaskManager
                     }
 
                 }
-                catch (SQLiteException)
+                catch (SQLiteException e)
                 {
+                    MessageBox.Show("There is some issue." + e.Message);
                 }
             }
         }
