@@ -13,6 +13,7 @@ namespace MyTaskManager
     public partial class Form1 : Form
     {
         private string currentText;
+        private ToolTip tooltip;
 
 
         public Form1()
@@ -457,7 +458,10 @@ namespace MyTaskManager
 
         private void pictureBox1_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tooltip = new ToolTip();
+            if (tooltip == null)
+            {
+                tooltip = new ToolTip(components);
+            }
             // Windows shows the tip while the top-level window is active; Mono asks that of this
             // form, which as an MDI child never is the active form.
             tooltip.ShowAlways = true;
