@@ -166,9 +166,9 @@ namespace MyTaskManager
                 {
                     // The time box takes a '.' as the decimal mark whatever the culture; a blank
                     // field, or a lone '.', is saved as 0.
-                    var isValueEmpty = decimal.TryParse(txtTimeTaken.Text.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var time) ? time : 0;
+                    var timeTaken = decimal.TryParse(txtTimeTaken.Text.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var time) ? time : 0;
 
-                    AddTask(txtWorkDescription.Text.Trim(), isValueEmpty, Convert.ToInt32(IsAppraisalPoint.Checked));
+                    AddTask(txtWorkDescription.Text.Trim(), timeTaken, Convert.ToInt32(IsAppraisalPoint.Checked));
                     if (!CheckOpened("TaskList"))
                     {
                         TaskList taskList = new TaskList();
@@ -415,8 +415,8 @@ namespace MyTaskManager
                 }
                 else
                 {
-                    var isValueEmpty = decimal.TryParse(txtTimeTaken.Text.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var time) ? time : 0;
-                    AddTask(txtWorkDescription.Text.Trim(), isValueEmpty, Convert.ToInt32(IsAppraisalPoint.Checked));
+                    var timeTaken = decimal.TryParse(txtTimeTaken.Text.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var time) ? time : 0;
+                    AddTask(txtWorkDescription.Text.Trim(), timeTaken, Convert.ToInt32(IsAppraisalPoint.Checked));
                     // After an insert the fields are cleared and Id stays 0, so the next save
                     // inserts again. In edit mode nothing is cleared.
                     Id = 0;
