@@ -85,7 +85,7 @@ namespace MyTaskManager
                     // GetValues returns null when the key is absent, so a missing "DBConnection"
                     // setting fails here. Every "DataDirectory" token in the string is replaced by
                     // the executable's folder.
-                    var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0].ToString();
+                    var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0];
                     var assemblyFolder = Path.GetDirectoryName(Application.ExecutablePath);
                     connection = connection.Replace("DataDirectory", assemblyFolder);
 
@@ -183,7 +183,7 @@ namespace MyTaskManager
         }
         public int AddTask(string workDescription, decimal timeTaken, int isAppraisalPoint)
         {
-            var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0].ToString();
+            var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0];
             var assemblyFolder = Path.GetDirectoryName(Application.ExecutablePath);
             connection = connection.Replace("DataDirectory", assemblyFolder);
 
@@ -246,7 +246,7 @@ namespace MyTaskManager
             bool isProvided = true;
             try
             {
-                var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0].ToString();
+                var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0];
                 var assemblyFolder = Path.GetDirectoryName(Application.ExecutablePath);
                 connection = connection.Replace("DataDirectory", assemblyFolder);
 
@@ -283,7 +283,7 @@ namespace MyTaskManager
             string userid = string.Empty;
             try
             {
-                var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0].ToString();
+                var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0];
                 var assemblyFolder = Path.GetDirectoryName(Application.ExecutablePath);
                 connection = connection.Replace("DataDirectory", assemblyFolder);
 
@@ -316,7 +316,7 @@ namespace MyTaskManager
 
         public int UpdateTask()
         {
-            var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0].ToString();
+            var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0];
             var assemblyFolder = Path.GetDirectoryName(Application.ExecutablePath);
             connection = connection.Replace("DataDirectory", assemblyFolder);
 

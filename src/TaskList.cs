@@ -16,7 +16,7 @@ namespace MyTaskManager
 
         private void TaskList_Load(object sender, EventArgs e)
         {
-            var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0].ToString();
+            var connection = ConfigurationManager.AppSettings.GetValues("DBConnection")[0];
             var assemblyFolder = Path.GetDirectoryName(Application.ExecutablePath);
             connection = connection.Replace("DataDirectory", assemblyFolder);
 
