@@ -129,9 +129,9 @@ namespace MyTaskManager
 
         private void txtTimeTaken_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // This accepts digits, backspace (8), and a '.' only while the text has none yet. With
+            // This accepts digits, backspace, and a '.' only while the text has none yet. With
             // MaxLength 5, "12.5" is accepted but "1.2.5" is not.
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8 && !(e.KeyChar == '.' && !txtTimeTaken.Text.Contains('.')))
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && !(e.KeyChar == '.' && !txtTimeTaken.Text.Contains('.')))
             {
                 e.Handled = true;
             }
