@@ -368,8 +368,7 @@ namespace MyTaskManager
         /// </summary>
         static bool CheckOpened(string name)
         {
-            FormCollection fc = Application.OpenForms;
-            foreach (Form frm in fc)
+            foreach (Form frm in Application.OpenForms)
             {
                 //iterate through
                 if (frm.Text == name)
@@ -442,8 +441,7 @@ namespace MyTaskManager
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            FormCollection openForms = Application.OpenForms;
-            foreach (Form frm in openForms)
+            foreach (Form frm in Application.OpenForms)
             {
                 // This matches on Name, unlike CheckOpened, which matches on the caption. The
                 // current form closes whether or not "Form2" is found.
